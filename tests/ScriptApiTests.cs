@@ -48,7 +48,7 @@ public class ScriptApiTests
     [Fact]
     public void ClientOptionsKeepDefaultsAcrossWithCopies()
     {
-        var options = new IeBasicClientOptions("localhost", 5000, 0, 0x03FF, 0, 0);
+        var options = new IeBasicClientOptions("localhost", 5000, 0, 0, 0, 0);
 
         Assert.Equal((ushort)0, default(IeBasicLocal).ModuleIoNo);
         Assert.Equal(new IeBasicLocal(0, 0x03FF, 0, 0), options.Local);
