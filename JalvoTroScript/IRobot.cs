@@ -29,6 +29,6 @@ public interface IRobot
     /// <summary>
     /// Simulation-only motion primitives.
     /// </summary>
-    Task<RobotResult> SimMoveStraight(double x, double y, System.Threading.CancellationToken cancellationToken);
-    Task<RobotResult> SimRotate(double angle, System.Threading.CancellationToken cancellationToken);
+    Task<RobotResult> SimMoveStraight(double x, double y, CancellationToken cancellationToken);
+    Task<RobotResult> SimRotate(double angle, CancellationToken cancellationToken);
 }
