@@ -8,12 +8,12 @@ namespace JalvoTro.Script;
 /// </summary>
 public sealed record IeBasicStatus
 {
+    public bool           LinkUp           { get; init; }
+    public int            ConsecutiveErrors { get; init; }
     /// <summary>
     /// Null means no measurement or error has been seen yet, so treat it as unknown rather than
     /// zero.
     /// </summary>
-    public bool           LinkUp           { get; init; }
-    public int            ConsecutiveErrors { get; init; }
     public SlmpEndCode?   LastEndCode      { get; init; }
     public string?        LastErrorText    { get; init; }
     public TimeSpan?      AvgRtt           { get; init; }

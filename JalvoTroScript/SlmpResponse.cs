@@ -8,10 +8,10 @@ namespace JalvoTro.Script;
 /// </summary>
 public sealed record SlmpResponse
 {
+    public SlmpEndCode EndCode { get; init; }
     /// <summary>
     /// Payload can be empty when the response carries no data beyond the end code.
     /// </summary>
-    public SlmpEndCode EndCode { get; init; }
     public ReadOnlyMemory<byte> Payload { get; init; }
     public DateTimeOffset Timestamp    { get; init; }
 }
